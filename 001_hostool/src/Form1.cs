@@ -328,7 +328,7 @@ namespace hostool
                         if (thisLine.StartsWith("#"))
                         {
                             hostItem.Status = 2;
-                            thisLine = thisLine.Replace("#", "").Trim();
+                            thisLine = thisLine.Substring(1).Trim();
                         }
                         else
                         {
