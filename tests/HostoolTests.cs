@@ -206,7 +206,9 @@ namespace Tests
         [Fact]
         public void SaveWritesTheGroupsInTheChosenEncodingAndReadsBackTheSame()
         {
+            string longDomain = new string('d', 40) + ".example.com";
             Start();
+            Grid.Rows[1].Cells[1].Value = longDomain;
             Get<ToolStripComboBox>("encoding").SelectedItem = "gbk";
             Click("btn_save");
 
@@ -216,7 +218,7 @@ namespace Tests
             Assert.Equal(-1, TxtFileEncoder.GetEncoding(etc + "hosts").BodyName.IndexOf("utf"));
 
             Click("btn_reload");
-            Assert.Equal(SampleRows, Rows());
+            Assert.Equal(SampleRows.Select(row => row.Replace("|localhost|", "|" + longDomain + "|")), Rows());
             Assert.Equal("gb2312", Get<ToolStripComboBox>("encoding").SelectedItem);
         }
 
@@ -317,6 +319,12 @@ namespace Tests
             Assert.Equal("|test||", Rows()[2]);
             Assert.Equal("使用中|new.example.com|10.9.9.9|改过", Rows()[3]);
             Assert.Equal("test", form.itemList[1].GroupName);
+
+            // The renamed group still holds its entries for the moves.
+            SelectRow(4);
+            Assert.True(Get<ToolStripItem>("mitem_up").Enabled);
+            Click("mitem_up");
+            Assert.StartsWith("被禁用|test.example.com", Rows()[3]);
         }
 
         [Fact]
@@ -388,7 +396,8 @@ namespace Tests
         public void BackupRenamesHostsToTheGivenNameUnlessCancelled()
         {
             Start();
-            Answer(() => Click("mitem_bak"), Press("取消", "txt_name", "hosts.cancelled"));
+            List<Form> dialogs = Answer(() => Click("mitem_bak"), Press("确定", "txt_name", " "), Press("OK"), Press("取消", "txt_name", "hosts.cancelled"));
+            Assert.Equal("文件名不能为空", MessageText(dialogs[1]));
             Assert.True(File.Exists(etc + "hosts"));
             Assert.Equal(new[] { "hosts" }, FileNames());
 
