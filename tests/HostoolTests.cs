@@ -367,7 +367,7 @@ namespace Tests
         {
             Start();
             Answer(() => Click("mitem_add"),
-                dialog => { dialog.Controls.Find("cmb_group", true).OfType<ComboBox>().Single().SelectedItem = "dev"; Press("确定", "txt_domain", "add.example.com", "txt_ip", "10.0.0.9", "txt_desc", "新的")(dialog); });
+                Press("确定", "cmb_group", "dev", "txt_domain", "add.example.com", "txt_ip", "10.0.0.9", "txt_desc", "新的"));
             Assert.Equal("使用中|add.example.com|10.0.0.9|新的", Rows()[6]);
             Assert.Equal("|prod||", Rows()[7]);
 
@@ -386,7 +386,7 @@ namespace Tests
 
             SelectRow(5);
             Answer(() => Click("mitem_edit"),
-                dialog => { dialog.Controls.Find("cmb_group", true).OfType<ComboBox>().Single().SelectedItem = "prod"; Press("确定", "txt_domain", "edit.example.com", "txt_ip", "10.2.2.2", "txt_desc", "改")(dialog); });
+                Press("确定", "cmb_group", "prod", "txt_domain", "edit.example.com", "txt_ip", "10.2.2.2", "txt_desc", "改"));
             Assert.Equal("使用中|edit.example.com|10.2.2.2|改", Rows().Last());
             Assert.Equal("prod", form.itemList[2].Items.Last().GroupName);
             Assert.Equal(SampleRows.Length, Rows().Length);
