@@ -207,6 +207,7 @@ namespace Tests
         public void SaveWritesTheGroupsInTheChosenEncodingAndReadsBackTheSame()
         {
             string longDomain = new string('d', 40) + ".example.com";
+            File.AppendAllText(etc + "hosts", "8.8.8.8 dns.google # resolver\r\n");
             Start();
             Grid.Rows[1].Cells[1].Value = longDomain;
             Get<ToolStripComboBox>("encoding").SelectedItem = "gbk";
@@ -218,7 +219,7 @@ namespace Tests
             Assert.Equal(-1, TxtFileEncoder.GetEncoding(etc + "hosts").BodyName.IndexOf("utf"));
 
             Click("btn_reload");
-            Assert.Equal(SampleRows.Select(row => row.Replace("|localhost|", "|" + longDomain + "|")), Rows());
+            Assert.Equal(SampleRows.Select(row => row.Replace("|localhost|", "|" + longDomain + "|")).Concat(new[] { "使用中|dns.google|8.8.8.8|resolver" }), Rows());
             Assert.Equal("gb2312", Get<ToolStripComboBox>("encoding").SelectedItem);
         }
 
@@ -313,12 +314,18 @@ namespace Tests
             Start();
             Grid.Rows[2].Cells[1].Value = "test";
             Grid.Rows[3].Cells[1].Value = "new.example.com";
-            Grid.Rows[3].Cells[2].Value = "10.9.9.9";
             Grid.Rows[3].Cells[3].Value = "改过";
+            // The IP is typed and committed with Enter, as a user does.
+            Grid.CurrentCell = Grid.Rows[3].Cells[2];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = "10.9.9.9";
+            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Grid, new object[] { Keys.Enter });
+            Application.DoEvents();
 
             Assert.Equal("|test||", Rows()[2]);
             Assert.Equal("使用中|new.example.com|10.9.9.9|改过", Rows()[3]);
             Assert.Equal("test", form.itemList[1].GroupName);
+            Assert.Equal("10.9.9.9", form.itemList[1].Items[0].Ip);
 
             // The renamed group still holds its entries for the moves.
             SelectRow(4);

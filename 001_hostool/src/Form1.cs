@@ -294,7 +294,7 @@ namespace hostool
             this.groups.Items.Add(groupName);
 
             //匹配使用中的host域名
-            Regex domainRegexUsing = new Regex(@".+\d{1,3}[.]\d{1,3}[.]\d{1,3}[.]\d{1,3}\s+\w+.?");
+            Regex domainRegexUsing = new Regex(@".*\d{1,3}[.]\d{1,3}[.]\d{1,3}[.]\d{1,3}\s+\w+.?");
 
             //匹配禁用的host域名
             Regex domainRegexDisable = new Regex(@".+\w+\d{1,3}[.]\d{1,3}[.]\d{1,3}[.]\d{1,3}\s?.?");
@@ -976,7 +976,7 @@ namespace hostool
                         }
 
                         // Rebuilding re-applies the status colors to the edited row.
-                        RenderHostItem(); 
+                        BeginInvoke(new Action(RenderHostItem));
 
                     }
                 }
