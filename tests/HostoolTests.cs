@@ -207,7 +207,7 @@ namespace Tests
         public void SaveWritesTheGroupsInTheChosenEncodingAndReadsBackTheSame()
         {
             string longDomain = new string('d', 40) + ".example.com";
-            File.AppendAllText(etc + "hosts", "8.8.8.8 dns.google # resolver\r\n");
+            File.AppendAllText(etc + "hosts", "8.8.8.8 dns.google # resolver\r\n# 127.0.0.1\r\n");
             Start();
             Grid.Rows[1].Cells[1].Value = longDomain;
             Get<ToolStripComboBox>("encoding").SelectedItem = "gbk";
@@ -219,7 +219,7 @@ namespace Tests
             Assert.Equal(-1, TxtFileEncoder.GetEncoding(etc + "hosts").BodyName.IndexOf("utf"));
 
             Click("btn_reload");
-            Assert.Equal(SampleRows.Select(row => row.Replace("|localhost|", "|" + longDomain + "|")).Concat(new[] { "使用中|dns.google|8.8.8.8|resolver" }), Rows());
+            Assert.Equal(SampleRows.Select(row => row.Replace("|localhost|", "|" + longDomain + "|")).Concat(new[] { "使用中|dns.google|8.8.8.8|resolver", "被禁用|127.0.0.1||" }), Rows());
             Assert.Equal("gb2312", Get<ToolStripComboBox>("encoding").SelectedItem);
         }
 
@@ -239,6 +239,7 @@ namespace Tests
         [Fact]
         public void ActivateAndDisableFromTheToolbarAndTheMenu()
         {
+            File.AppendAllText(etc + "hosts", string.Concat(Enumerable.Range(1, 30).Select(i => "10.1.0." + i + " e" + i + ".example.com\r\n")));
             Start();
             SelectRow(4);
             Assert.True(Get<ToolStripItem>("mitem_active").Enabled);
@@ -254,6 +255,14 @@ namespace Tests
             SelectRow(4);
             Click("mitem_active");
             Assert.StartsWith("使用中|test.example.com", Rows()[4]);
+
+            // Dragged down by ten rows, a right-click acts on the row under the pointer.
+            ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("VerticalScrollBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Grid);
+            typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 10 * Grid.Rows[0].Height) });
+            SelectRow(1);
+            Click("mitem_disable");
+            Assert.StartsWith("被禁用|e4.example.com", Rows()[11]);
         }
 
         [Fact]
@@ -354,16 +363,26 @@ namespace Tests
         public void UseMakesTheChosenFileHostsAndBacksUpTheOldOne()
         {
             File.WriteAllText(etc + "hosts.work", "1.1.1.1 work.example.com\r\n");
+            for (int i = 0; i < 30; i++)
+            {
+                File.WriteAllText(etc + "hosts.x" + i, "");
+            }
             Start();
+            // Scrolled down, the file menu follows the file under the pointer.
+            Files.TopIndex = 4;
+            int top = Files.TopIndex, hosts = Array.IndexOf(FileNames(), "hosts");
+            Call("fileList_MouseDown", Files, new MouseEventArgs(MouseButtons.Right, 1, 5, 20 * (hosts < top ? hosts : hosts - top) + 5, 0));
+            Assert.Equal(hosts >= top, Get<ToolStripItem>("mitem_bak").Enabled);
+
             Files.SelectedIndex = Array.IndexOf(FileNames(), "hosts.work");
-            Call("fileList_MouseDown", Files, new MouseEventArgs(MouseButtons.Right, 1, 5, 20 * Files.SelectedIndex + 5, 0));
+            Call("fileList_MouseDown", Files, new MouseEventArgs(MouseButtons.Right, 1, 5, 20 * (Files.SelectedIndex - Files.TopIndex) + 5, 0));
             Assert.True(Get<ToolStripItem>("mitem_use").Enabled);
             Assert.False(Get<ToolStripItem>("mitem_bak").Enabled);
 
             Click("mitem_use");
 
             Assert.Equal("1.1.1.1 work.example.com\r\n", File.ReadAllText(etc + "hosts"));
-            string backup = FileNames().Single(name => name != "hosts");
+            string backup = FileNames().Single(name => name != "hosts" && !name.StartsWith("hosts.x"));
             Assert.Matches(@"^hosts\.\d{10}$", backup);
             Assert.Equal(Sample, File.ReadAllText(etc + backup));
             Assert.False(File.Exists(etc + "hosts.work"));

@@ -69,7 +69,7 @@ namespace hostool
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // Exceptions here only go to the console, so a failure leaves the form partly set up.
+            // An exception here is shown to the user, and the form stays partly set up.
             try
             {
 
@@ -98,7 +98,7 @@ namespace hostool
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(this, ex.Message);
             }
 
         }
@@ -358,7 +358,7 @@ namespace hostool
                         }
                         else if (domainRegexDisable.Match(thisLine).Success)
                         {
-                            hostItem.Ip = cols[1].Trim();
+                            hostItem.Ip = cols.Length > 1 ? cols[1].Trim() : "";
                             hostItem.Domain = cols[0].Trim();
                         }
 
@@ -670,6 +670,7 @@ namespace hostool
         private void btn_save_Click(object sender, EventArgs e)
         {
             CCWin.SkinControl.SkinListBoxItem selected = fileList.SelectedItem as CCWin.SkinControl.SkinListBoxItem;
+            if (selected == null || itemList == null) return;
             HostFile item = selected.Tag as HostFile;
             FileInfo file = item.File;
 
@@ -783,9 +784,9 @@ namespace hostool
         private void tables_MouseDown(object sender, MouseEventArgs e)
         {
             //设置行选中
-            int row_index = (e.Y - 25) / 23;
+            int row_index = tables.HitTest(e.X, e.Y).RowIndex;
             int maxRows = tables.Rows.Count - 1;
-            if (e.Y <= 25 || row_index > maxRows)
+            if (e.Y <= 25 || row_index < 0 || row_index > maxRows)
             {
                 mitem_active.Enabled = false;
                 mitem_disable.Enabled = false;
@@ -953,7 +954,9 @@ namespace hostool
                             if (row_item is HostGroup && e.ColumnIndex == 1)
                             {
                                 HostGroup hostGroup = (HostGroup)row_item;
+                                groups.Items[groups.Items.IndexOf(hostGroup.GroupName)] = new_value;
                                 hostGroup.GroupName = new_value;
+                                hostGroup.Items.ForEach(hostItem => hostItem.GroupName = new_value);
                             }
                             else if (row_item is HostItem)
                             {
@@ -1069,8 +1072,9 @@ namespace hostool
 
         private void fileList_MouseDown(object sender, MouseEventArgs e)
         {
-            // 20 is the list's ItemHeight, so e.Y = 45 gives index 2.
-            int itemIndex = e.Y / 20;
+            // 20 is the list's ItemHeight, so e.Y = 45 gives the third visible item; TopIndex is the
+            // first visible one.
+            int itemIndex = e.Y / 20 + fileList.TopIndex;
             if (itemIndex < fileList.Items.Count)
             {
                 CCWin.SkinControl.SkinListBoxItem item = fileList.Items[itemIndex];
@@ -1088,7 +1092,7 @@ namespace hostool
 
         private void fileList_MouseUp(object sender, MouseEventArgs e)
         {
-            int itemIndex = e.Y / 20;
+            int itemIndex = e.Y / 20 + fileList.TopIndex;
             // Clicking below the last item hides the file menu.
             if (itemIndex >= fileList.Items.Count)
             {

@@ -6,7 +6,7 @@ namespace hostool
 {
     /// <summary>
     /// File access and the entry moves behind Form1's menus. An entry's group is the one whose Items
-    /// hold it: renaming a group in the grid changes the group's GroupName, not its entries'.
+    /// hold it: renaming a group in the grid changes the GroupName of the group and its entries.
     /// </summary>
     public static class Utils
     {
