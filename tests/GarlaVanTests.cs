@@ -56,7 +56,7 @@ namespace Tests
             File.WriteAllText(dir + @"\extra.txt", "extra");
 
             YSFile.ZipFile(dir + @"\data", dir + @"\data.zip", new List<string>() { dir + @"\extra.txt" });
-            YSFile.unZipFile(dir + @"\data.zip", dir + @"\out");
+            Assert.Equal("extra.txt", YSFile.unZipFile(dir + @"\data.zip", dir + @"\out"));
 
             Assert.Equal("a", File.ReadAllText(dir + @"\out\data\a.txt"));
             Assert.Equal("b", File.ReadAllText(dir + @"\out\data\sub\b.txt"));
@@ -84,6 +84,7 @@ namespace Tests
             File.WriteAllBytes(dir + @"\plain", data);
             YSFile.EncryptFile(dir + @"\plain", dir + @"\enc", "pw");
 
+            File.WriteAllBytes(dir + @"\dec", new byte[400000]);
             YSFile.DecryptFile(dir + @"\enc", dir + @"\dec", "pw");
             Assert.Equal(data, File.ReadAllBytes(dir + @"\dec"));
 

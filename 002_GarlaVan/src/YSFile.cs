@@ -33,13 +33,15 @@ namespace GarlaVan
             if (Directory.Exists(dir) && dir[dir.Length - 1] != Path.DirectorySeparatorChar)
             { dir += Path.DirectorySeparatorChar; }
             // The archive at strZip is created or overwritten.
-            ZipOutputStream s = new ZipOutputStream(File.Create(strZip));
-            // SharpZipLib levels run 0 to 9.
-            s.SetLevel(6);
-            zip(dir, s, dir,files);
-            // Finish writes the central directory; without it the archive cannot be read.
-            s.Finish();
-            s.Close();
+            using (ZipOutputStream s = new ZipOutputStream(File.Create(strZip)))
+            {
+                // SharpZipLib levels run 0 to 9.
+                s.SetLevel(6);
+                zip(dir, s, dir,files);
+                // Finish writes the central directory; without it the archive cannot be read.
+                s.Finish();
+                s.Close();
+            }
         }
 
         /// <summary>
@@ -150,16 +152,18 @@ namespace GarlaVan
 
 
         /// <summary>
-        /// Returns rootFile on success, which starts as a single space, or "1; " plus the exception
-        /// message on any failure.
+        /// Returns rootFile on success: the name of a file at the archive's top level, or a single
+        /// space when there is none. Any failure gives "1; " plus the exception message.
         /// </summary>
         public static string unZipFile(string TargetFile, string fileDir)
         {
             string rootFile = " ";
+            ZipInputStream s = null;
+            FileStream fs = null;
             //读取压缩文件(zip文件)，准备解压缩
             try
             {
-                ZipInputStream s = new ZipInputStream(File.OpenRead(TargetFile.Trim()));
+                s = new ZipInputStream(File.OpenRead(TargetFile.Trim()));
                 ZipEntry theEntry;
                 string path = fileDir;
                 string recodefileDir = " ";
@@ -193,12 +197,12 @@ namespace GarlaVan
                             Directory.CreateDirectory(path);
                         }
                     }
-                    else if (directorName == " " && fileName != "")
+                    if (directorName == "" && fileName != "")
                     {
                         path = fileDir;
                         rootFile = fileName;
                     }
-                    else if (directorName != " " && fileName != "")
+                    else if (directorName != "" && fileName != "")
                     {
                         if (directorName.IndexOf("\\") > 0)
                         {
@@ -218,7 +222,7 @@ namespace GarlaVan
                         {
                             continue;
                         }
-                        FileStream fs = File.Create(path + "\\" + fileName);
+                        fs = File.Create(path + "\\" + fileName);
                         int size = 2048;
                         byte[] data = new byte[2048];
                         // Read returns 0 at the end of the current entry, not of the archive.
@@ -243,6 +247,11 @@ namespace GarlaVan
             catch (Exception ex)
             {
                 return "1; "+ex.Message;
+            }
+            finally
+            {
+                if (fs != null) fs.Close();
+                if (s != null) s.Close();
             }
         }
         /// <summary> 判断路径是否位于指定目录之内</summary>
@@ -306,7 +315,7 @@ namespace GarlaVan
         {
             using (FileStream inFs = File.OpenRead(inFile))
             {
-                using (FileStream outFs = File.OpenWrite(outFile))
+                using (FileStream outFs = File.Create(outFile))
                 {
                     long inLen = inFs.Length;
                     var buffer = new byte[BUFFER_SIZE];
@@ -354,7 +363,7 @@ namespace GarlaVan
         {
             using (FileStream inFs = File.OpenRead(inFile))
             {
-                using (FileStream outFs = File.OpenWrite(outFile))
+                using (FileStream outFs = File.Create(outFile))
                 {
                     var buffer = new byte[BUFFER_SIZE];
                     int inRead = -1;

@@ -64,7 +64,7 @@ namespace GarlaVan
             notice1.type = 1;
             noticeList.Add(notice1);
             Notice notice2 = new Notice();
-            notice2.id = 2;
+            notice2.id = 3;
             notice2.title = "密聊 - Hide Chat";
             notice2.url = "http://notice.example:8180/chat";
             notice2.type = 1;
