@@ -45,10 +45,10 @@ namespace GarlaVan
         }
 
         /// <summary>
-        /// staticFile stays the top-level folder through the recursion, so every entry name is cut
+        /// rootDir stays the top-level folder through the recursion, so every entry name is cut
         /// relative to it.
         /// </summary>
-        private static void zip(string strFile, ZipOutputStream s, string staticFile, List<string> files)
+        private static void zip(string strFile, ZipOutputStream s, string rootDir, List<string> files)
         {
             Crc32 crc = new Crc32();
             if (Directory.Exists(strFile))
@@ -64,7 +64,7 @@ namespace GarlaVan
                     {
                         // Passing null keeps the extra files from being added again at each nested
                         // folder.
-                        zip(file, s, staticFile,null);
+                        zip(file, s, rootDir,null);
                     }
                     else // 否则直接压缩文件
                     {
@@ -76,10 +76,10 @@ namespace GarlaVan
                         byte[] buffer = new byte[fs.Length];
                         fs.Read(buffer, 0, buffer.Length);
 
-                        // With staticFile "C:\data\" and file "C:\data\sub\a.txt" the entry name
+                        // With rootDir "C:\data\" and file "C:\data\sub\a.txt" the entry name
                         // is "sub\a.txt".
-                        string tempfile = file.Substring(staticFile.LastIndexOf("\\") + 1);
-                        ZipEntry entry = new ZipEntry(tempfile);
+                        string entryName = file.Substring(rootDir.LastIndexOf("\\") + 1);
+                        ZipEntry entry = new ZipEntry(entryName);
 
                         entry.DateTime = DateTime.Now;
                         entry.Size = fs.Length;
@@ -106,8 +106,8 @@ namespace GarlaVan
 
                 byte[] buffer = new byte[fs.Length];
                 fs.Read(buffer, 0, buffer.Length);
-                string tempfile = strFile.Substring(staticFile.LastIndexOf("\\") + 1);
-                ZipEntry entry = new ZipEntry(tempfile);
+                string entryName = strFile.Substring(rootDir.LastIndexOf("\\") + 1);
+                ZipEntry entry = new ZipEntry(entryName);
 
                 entry.DateTime = DateTime.Now;
                 entry.Size = fs.Length;
@@ -132,8 +132,8 @@ namespace GarlaVan
                 fs.Read(buffer, 0, buffer.Length);
 
                 // The substring keeps the leading backslash: "C:\x\b.txt" gives "\b.txt".
-                string tempfile = file.Substring(file.LastIndexOf("\\"));
-                ZipEntry entry = new ZipEntry(tempfile);
+                string entryName = file.Substring(file.LastIndexOf("\\"));
+                ZipEntry entry = new ZipEntry(entryName);
 
                 entry.DateTime = DateTime.Now;
                 entry.Size = fs.Length;
@@ -166,17 +166,17 @@ namespace GarlaVan
                 s = new ZipInputStream(File.OpenRead(TargetFile.Trim()));
                 ZipEntry theEntry;
                 string path = fileDir;
-                string recodefileDir = " ";
+                string firstDir = " ";
                 while ((theEntry = s.GetNextEntry()) != null)
                 {
-                    // recodefileDir becomes the first directory segment: "a\b\c.txt" gives "a\",
+                    // firstDir becomes the first directory segment: "a\b\c.txt" gives "a\",
                     // while "a\c.txt" gives "a".
-                    recodefileDir = Path.GetDirectoryName(theEntry.Name);
-                    if (recodefileDir.IndexOf("\\") >= 0)
+                    firstDir = Path.GetDirectoryName(theEntry.Name);
+                    if (firstDir.IndexOf("\\") >= 0)
                     {
-                        recodefileDir = recodefileDir.Substring(0, recodefileDir.IndexOf("\\") + 1);
+                        firstDir = firstDir.Substring(0, firstDir.IndexOf("\\") + 1);
                     }
-                    string directorName = Path.GetDirectoryName(theEntry.Name);
+                    string directoryName = Path.GetDirectoryName(theEntry.Name);
                     string fileName = Path.GetFileName(theEntry.Name);
                     // Entries whose resolved path leaves fileDir, for example through "..", are
                     // skipped.
@@ -185,11 +185,11 @@ namespace GarlaVan
                         continue;
                     }
                     //生成解压目录
-                    if (directorName != " ")
+                    if (directoryName != " ")
                     {
-                        if (!Directory.Exists(fileDir + "\\" + directorName))
+                        if (!Directory.Exists(fileDir + "\\" + directoryName))
                         {
-                            path = fileDir + "\\" + directorName;
+                            path = fileDir + "\\" + directoryName;
                             if (!IsUnderDir(fileDir, path))
                             {
                                 continue;
@@ -197,22 +197,22 @@ namespace GarlaVan
                             Directory.CreateDirectory(path);
                         }
                     }
-                    if (directorName == "" && fileName != "")
+                    if (directoryName == "" && fileName != "")
                     {
                         path = fileDir;
                         rootFile = fileName;
                     }
-                    else if (directorName != "" && fileName != "")
+                    else if (directoryName != "" && fileName != "")
                     {
-                        if (directorName.IndexOf("\\") > 0)
+                        if (directoryName.IndexOf("\\") > 0)
                         {
-                            path = fileDir + "\\" + directorName;
+                            path = fileDir + "\\" + directoryName;
                         }
                     }
 
-                    if (directorName == recodefileDir)
+                    if (directoryName == firstDir)
                     {
-                        path = fileDir + "\\" + recodefileDir;
+                        path = fileDir + "\\" + firstDir;
                     }
                     //解压文件到指定的目录
 
@@ -394,8 +394,8 @@ namespace GarlaVan
                                 throw new Exception("文件被破坏");
                             }
                             // outLen 300000 gives n = 2 full chunks and m = 37856 remaining bytes.
-                            long n = outLen / (long)BUFFER_SIZE;
-                            long m = outLen % (long)BUFFER_SIZE;
+                            long n = outLen / BUFFER_SIZE;
+                            long m = outLen % BUFFER_SIZE;
                             for (int i = 0; i < n; i++)
                             {
                                 inRead = decStream.Read(buffer, 0, buffer.Length);
@@ -498,10 +498,10 @@ namespace GarlaVan
                 if (isDecypt)
                 {
                     string dirName = Path.GetDirectoryName(filePath);
-                    string zip = dirName + "\\E_" + Path.GetFileName(filePath);
-                    DecryptFile(filePath, zip, key);
+                    string tempPath = dirName + "\\E_" + Path.GetFileName(filePath);
+                    DecryptFile(filePath, tempPath, key);
                     File.Delete(filePath);
-                    File.Move(zip, filePath);
+                    File.Move(tempPath, filePath);
                 }
                 // OpenOrCreate makes an empty file when none exists, so the result is "".
                 FileStream f = new FileStream(filePath, FileMode.OpenOrCreate);
@@ -515,10 +515,10 @@ namespace GarlaVan
                 if (isDecypt)
                 {
                     string dirName = Path.GetDirectoryName(filePath);
-                    string zip = dirName + "\\E_" + Path.GetFileName(filePath);
-                    EncryptFile(filePath, zip, key);
+                    string tempPath = dirName + "\\E_" + Path.GetFileName(filePath);
+                    EncryptFile(filePath, tempPath, key);
                     File.Delete(filePath);
-                    File.Move(zip, filePath);
+                    File.Move(tempPath, filePath);
                 }
             }
             catch (IOException)
@@ -542,10 +542,10 @@ namespace GarlaVan
                 if (isEncypt)
                 {
                     string dirName = Path.GetDirectoryName(filePath);
-                    string zip = dirName + "\\E_" + Path.GetFileName(filePath);
-                    EncryptFile(filePath, zip, key);
+                    string tempPath = dirName + "\\E_" + Path.GetFileName(filePath);
+                    EncryptFile(filePath, tempPath, key);
                     File.Delete(filePath);
-                    File.Move(zip, filePath);
+                    File.Move(tempPath, filePath);
                 }
             }
             catch (IOException)
@@ -561,10 +561,9 @@ namespace GarlaVan
         /// <param name="dw">KB,MB</param>
         public static string formatFileSize(long fileSize, string dw = "KB")
         {
-            // "{0:F}" gives two decimals in the current culture and the trailing 2 is unused: 1536
-            // bytes gives "1.50".
-            string tempFileSizeKB = string.Format("{0:F}", fileSize / 1024.00, 2);
-            string tempFileSizeMB = string.Format("{0:F}", fileSize / 1048576.00, 2);
+            // "{0:F}" gives two decimals in the current culture: 1536 bytes gives "1.50".
+            string tempFileSizeKB = string.Format("{0:F}", fileSize / 1024.00);
+            string tempFileSizeMB = string.Format("{0:F}", fileSize / 1048576.00);
 
             // Any unit other than "KB", in any case, yields megabytes.
             if (dw.ToUpper().Equals("KB"))
