@@ -134,7 +134,7 @@ namespace hostool
             isRender = true;
             tables.Rows.Clear();
 
-            String selectdGroup = groups.SelectedItem.ToString();
+            String selectedGroup = groups.SelectedItem.ToString();
 
             if (this.itemList != null && this.itemList.Count > 0)
             {
@@ -148,7 +148,7 @@ namespace hostool
                 foreach (HostGroup group in itemList)
                 {
 
-                    if (selectdGroup == "全部" || group.GroupName == selectdGroup)
+                    if (selectedGroup == "全部" || group.GroupName == selectedGroup)
                     {
                         //使用分组行
                         row = new DataGridViewRow();
@@ -256,15 +256,14 @@ namespace hostool
             string hostPath = host.Path;
 
             //hosts编码
-            Encoding encoding = TxtFileEncoder.GetEncoding(hostPath);
+            Encoding fileEncoding = TxtFileEncoder.GetEncoding(hostPath);
 
-            // this.encoding is the toolbar combo; the local variable named encoding shadows it.
-            // The save uses this combo's selection as the encoding name, so the detection here
-            // sets the default for the next save.
-            this.encoding.SelectedItem = encoding.BodyName;
+            // The save uses the encoding combo's selection as the encoding name, so the detection
+            // here sets the default for the next save.
+            this.encoding.SelectedItem = fileEncoding.BodyName;
 
             //文件内容解析
-            List<string> readText = Utils.Read(hostPath, encoding);
+            List<string> readText = Utils.Read(hostPath, fileEncoding);
 
             string[] cols = null;
             String thisLine = "";
@@ -275,13 +274,12 @@ namespace hostool
             // result. btn_save writes no header for it, so those lines come back here on reload.
             string groupName = "未分组";
 
-            // This local dictionary shadows the groups combo, which is reached as this.groups
-            // below. It maps a group name to its group, so a repeated "#### name" header reuses
-            // the earlier group.
-            Dictionary<string, HostGroup> groups = new Dictionary<string, HostGroup>();
+            // Maps a group name to its group, so a repeated "#### name" header reuses the earlier
+            // group.
+            Dictionary<string, HostGroup> groupsByName = new Dictionary<string, HostGroup>();
             //添加没有标记分组的ip域名到此分组（放在第一位）
             HostGroup nogroup = new HostGroup() { Id = rowIndex++, GroupName = groupName, Items = new List<HostItem>() };
-            groups.Add(groupName, nogroup);
+            groupsByName.Add(groupName, nogroup);
             resultGroup.Add(nogroup);
 
             HostGroup currentGroup = nogroup;
@@ -377,7 +375,7 @@ namespace hostool
                             if (this.groups.Items.Contains(groupName))
                             {
                                 HostGroup existing;
-                                if (groups.TryGetValue(groupName, out existing))
+                                if (groupsByName.TryGetValue(groupName, out existing))
                                 {
                                     currentGroup = existing;
                                 }
@@ -387,7 +385,7 @@ namespace hostool
                             this.groups.Items.Add(groupName);
 
                             currentGroup = new HostGroup() { Id = rowIndex++, GroupName = groupName, Items = new List<HostItem>() };
-                            groups.Add(groupName, currentGroup);
+                            groupsByName.Add(groupName, currentGroup);
                             resultGroup.Add(currentGroup);
 
                             continue;
@@ -436,7 +434,7 @@ namespace hostool
                     {
                         item = new HostFile();
                         item.Name = fileInfo.Name;
-                        item.Path = fileInfo.FullName.ToString();
+                        item.Path = fileInfo.FullName;
                         item.File = fileInfo;
 
                         item.Using = fileInfo.Name.Equals("hosts", StringComparison.InvariantCultureIgnoreCase);
@@ -491,7 +489,7 @@ namespace hostool
 
             if (item != null)
             {
-                String majorName = item.Text;
+                String groupName = item.Text;
 
                 object tag = null;
 
@@ -505,7 +503,7 @@ namespace hostool
 
                         if (hostItem != null)
                         {
-                            Utils.MoveToHostItem(this.itemList, hostItem, majorName);
+                            Utils.MoveToHostItem(this.itemList, hostItem, groupName);
                         }
                         
                     }
@@ -740,14 +738,14 @@ namespace hostool
                 bool hasOpened = false;
 
                 //判断文件是否已经打开
-                foreach (CCWin.SkinControl.SkinListBoxItem selctItem in fileList.Items)
+                foreach (CCWin.SkinControl.SkinListBoxItem listItem in fileList.Items)
                 {
-                    host = selctItem.Tag as HostFile;
+                    host = listItem.Tag as HostFile;
                     // The comparison ignores case because Windows paths do.
                     if (string.Equals(host.Path, filePath, StringComparison.CurrentCultureIgnoreCase))
                     {
                         hasOpened = true;
-                        fileList.SelectedItem = selctItem;
+                        fileList.SelectedItem = listItem;
                         MessageBox.Show(this, "此文件已打开");
                         break;
                     }
@@ -786,7 +784,7 @@ namespace hostool
             //设置行选中
             int row_index = tables.HitTest(e.X, e.Y).RowIndex;
             int maxRows = tables.Rows.Count - 1;
-            if (e.Y <= 25 || row_index < 0 || row_index > maxRows)
+            if (e.Y <= tables.ColumnHeadersHeight || row_index < 0 || row_index > maxRows)
             {
                 mitem_active.Enabled = false;
                 mitem_disable.Enabled = false;
@@ -872,8 +870,6 @@ namespace hostool
 
             object row_item = null;
 
-            int rowIndex = 0;
-
             foreach (DataGridViewRow row in tables.SelectedRows)
             {
                 row_item = row.Tag;
@@ -884,8 +880,7 @@ namespace hostool
 
                     if (hostItem != null)
                     {
-                        rowIndex = row.Index;
-                        if (rowIndex >= 1)
+                        if (row.Index >= 1)
                         {
                             Utils.MoveRow(itemList, hostItem, -1);
                         }
@@ -904,8 +899,6 @@ namespace hostool
 
             object row_item = null;
 
-            int rowIndex = 0;
-
             foreach (DataGridViewRow row in tables.SelectedRows)
             {
                 row_item = row.Tag;
@@ -916,8 +909,7 @@ namespace hostool
 
                     if (hostItem != null)
                     {
-                        rowIndex = row.Index;
-                        if (rowIndex >= 1)
+                        if (row.Index >= 1)
                         {
                             Utils.MoveRow(itemList, hostItem, 1);
                         }
@@ -1072,9 +1064,9 @@ namespace hostool
 
         private void fileList_MouseDown(object sender, MouseEventArgs e)
         {
-            // 20 is the list's ItemHeight, so e.Y = 45 gives the third visible item; TopIndex is the
-            // first visible one.
-            int itemIndex = e.Y / 20 + fileList.TopIndex;
+            // With 20-pixel items e.Y = 45 gives the third visible item; TopIndex is the first
+            // visible one.
+            int itemIndex = e.Y / fileList.ItemHeight + fileList.TopIndex;
             if (itemIndex < fileList.Items.Count)
             {
                 CCWin.SkinControl.SkinListBoxItem item = fileList.Items[itemIndex];
@@ -1092,7 +1084,7 @@ namespace hostool
 
         private void fileList_MouseUp(object sender, MouseEventArgs e)
         {
-            int itemIndex = e.Y / 20 + fileList.TopIndex;
+            int itemIndex = e.Y / fileList.ItemHeight + fileList.TopIndex;
             // Clicking below the last item hides the file menu.
             if (itemIndex >= fileList.Items.Count)
             {
